@@ -6,14 +6,14 @@ namespace Com.Facebook.Internal.Logging {
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.internal.logging']/interface[@abstract='true' and @visibility='internal' and @name='LoggingStore']"
 	[global::Android.Runtime.Register ("com/facebook/internal/logging/LoggingStore", DoNotGenerateAcw=true)]
-	public unsafe interface ILoggingStore : global::Java.Lang.IObject {
+	public unsafe interface ILoggingStore : IJavaObject, global::Java.Interop.IJavaPeerable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.internal.logging']/interface[@name='LoggingStore']/method[@name='readAndClearStore' and count(parameter)=0]"
-		[global::Android.Runtime.Register ("readAndClearStore", "()Ljava/util/Collection;", "GetReadAndClearStoreHandler")]
+		[global::Android.Runtime.Register ("readAndClearStore", "()Ljava/util/Collection;", "GetReadAndClearStoreHandler:Com.Facebook.Internal.Logging.ILoggingStoreInvoker, Bindings.Facebook.Core.Android")]
 		global::System.Collections.Generic.ICollection<global::Com.Facebook.Internal.Logging.IExternalLog> ReadAndClearStore ();
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.internal.logging']/interface[@name='LoggingStore']/method[@name='saveLogsToDisk' and count(parameter)=1 and parameter[1][@type='java.util.Collection&lt;com.facebook.internal.logging.ExternalLog&gt;']]"
-		[global::Android.Runtime.Register ("saveLogsToDisk", "(Ljava/util/Collection;)V", "GetSaveLogsToDisk_Ljava_util_Collection_Handler")]
+		[global::Android.Runtime.Register ("saveLogsToDisk", "(Ljava/util/Collection;)V", "GetSaveLogsToDisk_Ljava_util_Collection_Handler:Com.Facebook.Internal.Logging.ILoggingStoreInvoker, Bindings.Facebook.Core.Android")]
 		void SaveLogsToDisk (global::System.Collections.Generic.ICollection<global::Com.Facebook.Internal.Logging.IExternalLog> p0);
 
 	}

@@ -248,6 +248,59 @@ namespace Com.Facebook.Core.Internal.Logging.Dumpsys {
 				}
 			}
 
+			WeakReference? weak_implementor_SetListener;
+
+			public event EventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.RootAddedEventArgs> RootAdded {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							__CreateIListenerImplementor,
+							SetListener,
+							__h => __h.OnRootAddedHandler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor.__IsEmpty,
+							__v => SetListener (null),
+							__h => __h.OnRootAddedHandler -= value);
+				}
+			}
+
+			public event EventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.RootRemovedEventArgs> RootRemoved {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							__CreateIListenerImplementor,
+							SetListener,
+							__h => __h.OnRootRemovedHandler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor.__IsEmpty,
+							__v => SetListener (null),
+							__h => __h.OnRootRemovedHandler -= value);
+				}
+			}
+
+			public event EventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.RootsChangedEventArgs> RootsChanged {
+				add {
+					global::Java.Interop.EventHelper.AddEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							__CreateIListenerImplementor,
+							SetListener,
+							__h => __h.OnRootsChangedHandler += value);
+				}
+				remove {
+					global::Java.Interop.EventHelper.RemoveEventHandler<global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListener, global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor>(
+							ref weak_implementor_SetListener,
+							global::Com.Facebook.Core.Internal.Logging.Dumpsys.AndroidRootResolver.IListenerImplementor.__IsEmpty,
+							__v => SetListener (null),
+							__h => __h.OnRootsChangedHandler -= value);
+				}
+			}
+
 			/// <summary>
 			/// Builds an implementor whose events report this list as their sender.
 			/// </summary>
