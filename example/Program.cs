@@ -1,12 +1,17 @@
 // Uses the bindings as an app would, on the stand-in host, and prints what each job gives.
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using Android.Runtime;
 using Com.Facebook.Appevents.ML;
+using Com.Facebook.Internal.Logging;
+using Com.Facebook.Internal.Logging.Monitor;
 
 static class Program {
 	static void Main ()
 	{
 		MachineLearning ();
+		Monitoring ();
 	}
 
 	static void MachineLearning ()
@@ -32,5 +37,67 @@ static class Program {
 		for (int i = 0; i < labels.Length; i++)
 			Console.WriteLine ($"row [{string.Join (", ", dense [i])}] -> {labels [i]}");
 		Console.WriteLine ($"rule file: {ModelManager.GetRuleFile (prediction)}");
+	}
+
+	static void Monitoring ()
+	{
+		Console.WriteLine ("== J6 monitoring logs");
+		var logEvent = new LogEvent ("sdk_initialize", LogCategory.MethodUsage);
+		Console.WriteLine ($"event {logEvent.EventName} ({logEvent.LogCategory.Name ()}) upper-cased: {logEvent.UpperCaseEventName ()}");
+		long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
+		var valid = new MonitorLog.LogBuilder (logEvent).TimeStart (now).TimeSpent (42).Build ();
+		var invalid = new MonitorLog.LogBuilder (new LogEvent ("no_time_spent", LogCategory.Performance)).TimeStart (now).Build ();
+		Console.WriteLine ($"valid: {valid.IsValid} {valid.ConvertToJSONObject ()}");
+		Console.WriteLine ($"without a time spent: {invalid.IsValid} {invalid.ConvertToJSONObject ()}");
+
+		var queue = MonitorLoggingQueue.Instance;
+		queue.AddLog (valid);
+		queue.AddLogs (new List<IExternalLog> { invalid });
+		Console.WriteLine ($"queue: fetched {((MonitorLog) queue.FetchLog ()).EventName}, then {queue.FetchAllLogs ().Count} more; empty: {queue.IsEmpty}");
+
+		var store = new MemoryStore ();
+		var manager = MonitorLoggingManager.GetInstance (queue, store);
+		manager.AddLog (valid);
+		manager.FlushLoggingStore ();
+		Console.WriteLine ($"store after FlushLoggingStore: {store.Count} log(s); queue empty: {queue.IsEmpty}");
+		manager.AddLog (new MonitorLog.LogBuilder (new LogEvent ("flush", LogCategory.MethodUsage)).TimeStart (now).TimeSpent (7).Build ());
+		manager.FlushAndWait ();
+		foreach (var request in Stubs.Endpoint.Monitoring.TakeAll ())
+			Console.WriteLine ($"monitoring endpoint received: {request}");
+
+		AppMonitor.TurnOn ();
+		var startup = PerformanceEventName.Values () [0];
+		long extraId = Monitor.GenerateExtraId ();
+		Monitor.StartMeasurePerfFor (startup);
+		Monitor.StartMeasurePerfFor (startup, extraId);
+		System.Threading.Thread.Sleep (30);
+		Monitor.StopMeasurePerfFor (startup);
+		System.Threading.Thread.Sleep (20);
+		Monitor.StopMeasurePerfFor (startup, extraId);
+		foreach (MonitorLog log in queue.FetchAllLogs ())
+			Console.WriteLine ($"measured {log.EventName} ({log.LogCategory.Name ()}): {log.TimeSpent} ms, valid {log.IsValid}");
+	}
+
+	/// <summary>The app's own store for monitor logs, kept in memory.</summary>
+	sealed class MemoryStore : Java.Lang.Object, ILoggingStore {
+		readonly List<IExternalLog> logs = new List<IExternalLog> ();
+
+		public int Count => logs.Count;
+
+		public ICollection<IExternalLog> ReadAndClearStore ()
+		{
+			var all = logs.ToList ();
+			logs.Clear ();
+			return all;
+		}
+
+		public void SaveLogsToDisk (ICollection<IExternalLog> p0) => logs.AddRange (p0);
+	}
+
+	/// <summary>Monitor.Enable is protected: the app turns monitoring on through its own subclass.</summary>
+	sealed class AppMonitor : Monitor {
+		AppMonitor () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+
+		public static void TurnOn () => Enable ();
 	}
 }

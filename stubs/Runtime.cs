@@ -178,7 +178,7 @@ namespace Android.Runtime {
 		public void Add (T item) => list.Items.Add (Vm.ToJava (item));
 		public void Clear () => list.Items.Clear ();
 		public bool Contains (T item) => list.Items.Contains (Vm.ToJava (item));
-		public void CopyTo (T [] array, int index) => this.ToList ().CopyTo (array, index);
+		public void CopyTo (T [] array, int index) => list.Items.Select (Convert).ToArray ().CopyTo (array, index);
 		public bool Remove (T item) => list.Items.Remove (Vm.ToJava (item));
 		public IEnumerator<T> GetEnumerator () => list.Items.ToList ().Select (Convert).GetEnumerator ();
 		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
