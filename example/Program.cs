@@ -2,7 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.App;
+using Android.OS;
 using Android.Runtime;
+using Com.Facebook.Appevents;
+using Com.Facebook.Appevents.Internal;
 using Com.Facebook.Appevents.ML;
 using Com.Facebook.Internal.Logging;
 using Com.Facebook.Internal.Logging.Monitor;
@@ -12,6 +16,10 @@ static class Program {
 	{
 		MachineLearning ();
 		Monitoring ();
+		var app = new Application ("com.example.shop");
+		GraphRequestBody (app);
+		LifecycleTracking (app);
+		AppEventLogging (app);
 	}
 
 	static void MachineLearning ()
@@ -99,5 +107,52 @@ static class Program {
 		AppMonitor () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 
 		public static void TurnOn () => Enable ();
+	}
+
+	static void GraphRequestBody (Application app)
+	{
+		Console.WriteLine ("== J4 Graph request body");
+		foreach (var type in AppEventsLoggerUtility.GraphAPIActivityType.Values ())
+			foreach (var limit in new [] { false, true })
+				Console.WriteLine ($"{type.Name ()}, limitEventUsage {limit}: {AppEventsLoggerUtility.GetJSONObjectForGraphAPICall (type, null, "anon-7f3a", limit, app)}");
+	}
+
+	static void LifecycleTracking (Application app)
+	{
+		Console.WriteLine ("== J5 activity lifecycle tracking");
+		void Print (string when) => Console.WriteLine ($"{when}: tracking {ActivityLifecycleTracker.IsTracking}, background {ActivityLifecycleTracker.IsInBackground}, " +
+			$"activity {ActivityLifecycleTracker.CurrentActivity?.ToString () ?? "none"}, session {ActivityLifecycleTracker.CurrentSessionGuid?.ToString () ?? "none"}");
+		Print ("before tracking");
+		ActivityLifecycleTracker.StartTracking (app, "app-555");
+		Print ("after StartTracking");
+		foreach (var name in new [] { "MainActivity", "CheckoutActivity" }) {
+			var activity = new Activity (app, name);
+			ActivityLifecycleTracker.OnActivityCreated (activity);
+			ActivityLifecycleTracker.OnActivityResumed (activity);
+			Print ($"{name} resumed");
+		}
+	}
+
+	static void AppEventLogging (Application app)
+	{
+		Console.WriteLine ("== J3 app-event logging");
+		var tracked = new InternalAppEventsLogger (new Activity (app, "MainActivity"));
+		tracked.LogEventImplicitly ("fb_sdk_initialize");
+		var logger = new InternalAppEventsLogger (app, "app-123");
+		var parameters = new Bundle ();
+		parameters.PutString ("fb_content_type", "shoes");
+		parameters.PutString ("fb_content_id", "sku-42");
+		logger.LogEvent ("fb_mobile_content_view", parameters);
+		logger.LogEvent ("level_achieved", 3.5, null);
+		logger.LogPurchaseImplicitly (new Java.Math.BigDecimal ("19.99"), Java.Util.Currency.GetInstance ("EUR"), null);
+		logger.LogEventFromSE ("fb_mobile_add_to_cart", "Add to cart");
+		logger.LogEvent ("", parameters);
+		var userData = new Bundle ();
+		userData.PutString ("em", "  Jane.Doe@Example.com ");
+		InternalAppEventsLogger.SetUserData (userData);
+		Console.WriteLine ($"flush behaviour: {InternalAppEventsLogger.FlushBehavior.Name ()}");
+		logger.Flush ();
+		foreach (var request in Stubs.Endpoint.AppEvents.TakeAll ())
+			Console.WriteLine ($"app-events endpoint received: {request}");
 	}
 }
