@@ -5,6 +5,8 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
+using Com.Facebook.Core.Internal.Logging.Dumpsys;
 using Com.Facebook.Appevents;
 using Com.Facebook.Appevents.Internal;
 using Com.Facebook.Appevents.ML;
@@ -20,6 +22,7 @@ static class Program {
 		GraphRequestBody (app);
 		LifecycleTracking (app);
 		AppEventLogging (app);
+		RootViews (app);
 	}
 
 	static void MachineLearning ()
@@ -154,5 +157,47 @@ static class Program {
 		logger.Flush ();
 		foreach (var request in Stubs.Endpoint.AppEvents.TakeAll ())
 			Console.WriteLine ($"app-events endpoint received: {request}");
+	}
+
+	static void RootViews (Application app)
+	{
+		Console.WriteLine ("== J7 root views");
+		var windows = WindowManagerGlobal.Instance;
+		var resolver = new AndroidRootResolver ();
+		resolver.AttachActiveRootListener (new RootPrinter ());
+		var main = new ViewGroup (app) { Id = 1 };
+		main.AddView (new View (app) { Id = 11 });
+		main.AddView (new View (app) { Id = 12 });
+		var toast = new View (app) { Id = 2 };
+		windows.AddView (main, new WindowManagerLayoutParams (1080, 1920) { Title = "MainActivity" });
+		windows.AddView (toast, new WindowManagerLayoutParams (600, 120) { Title = "Toast" });
+		windows.RemoveView (toast);
+		foreach (var root in resolver.ListActiveRoots ())
+			Console.WriteLine ($"active root: view {root.View}, params {root.Param}");
+
+		var list = new AndroidRootResolver.ListenableArrayList ();
+		list.RootAdded += (sender, e) => Console.WriteLine ($"list event: added {e.P0}");
+		list.RootRemoved += (sender, e) => Console.WriteLine ($"list event: removed {e.P0}");
+		list.RootsChanged += (sender, e) => Console.WriteLine ($"list event: now [{string.Join (", ", e.P0)}]");
+		var first = new View (app) { Id = 21 };
+		var second = new View (app) { Id = 22 };
+		list.Add (first);
+		list.Add (second);
+		Console.WriteLine ($"Remove (0) returned {list.Remove (0)}; Remove (second) returned {list.Remove ((Java.Lang.Object) second)}");
+
+		Console.WriteLine ("== J8 end-to-end dump");
+		var text = new System.IO.StringWriter ();
+		bool dumped = EndToEndDumpsysHelper.MaybeDump ("| ", new Java.IO.PrintWriter (text), new [] { "e2e" });
+		Console.Write ($"MaybeDump (e2e) returned {dumped}:\n{text}");
+		text = new System.IO.StringWriter ();
+		dumped = EndToEndDumpsysHelper.MaybeDump ("| ", new Java.IO.PrintWriter (text), new [] { "all" });
+		Console.WriteLine ($"MaybeDump (all) returned {dumped}, wrote {text.ToString ().Length} characters");
+	}
+
+	/// <summary>The app's root listener: prints each callback.</summary>
+	sealed class RootPrinter : Java.Lang.Object, AndroidRootResolver.IListener {
+		public void OnRootAdded (View p0) => Console.WriteLine ($"listener: root added {p0}");
+		public void OnRootRemoved (View p0) => Console.WriteLine ($"listener: root removed {p0}");
+		public void OnRootsChanged (IList<View> p0) => Console.WriteLine ($"listener: roots now [{string.Join (", ", p0)}]");
 	}
 }
