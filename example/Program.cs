@@ -9,6 +9,7 @@ using Android.Views;
 using Com.Facebook.Core.Internal.Logging.Dumpsys;
 using Com.Facebook.Appevents;
 using Com.Facebook.Appevents.Internal;
+using Com.Facebook.Bolts;
 using Com.Facebook.Appevents.ML;
 using Com.Facebook.Internal.Logging;
 using Com.Facebook.Internal.Logging.Monitor;
@@ -17,6 +18,7 @@ static class Program {
 	static void Main ()
 	{
 		MachineLearning ();
+		Tasks ();
 		Monitoring ();
 		var app = new Application ("com.example.shop");
 		GraphRequestBody (app);
@@ -48,6 +50,45 @@ static class Program {
 		for (int i = 0; i < labels.Length; i++)
 			Console.WriteLine ($"row [{string.Join (", ", dense [i])}] -> {labels [i]}");
 		Console.WriteLine ($"rule file: {ModelManager.GetRuleFile (prediction)}");
+	}
+
+	static void Tasks ()
+	{
+		Console.WriteLine ("== J2 asynchronous tasks");
+		int input = 7;
+		var chained = Task.Call (new Callable (() => new Java.Lang.Double (input * input)))
+			.OnSuccess (new Continuation (t => new Java.Lang.Double (((Java.Lang.Double) t.Result).Value + 1)))
+			.ContinueWith (new Continuation (t => new Java.Lang.Double (((Java.Lang.Double) t.Result).Value * 2)));
+		Console.WriteLine ($"{input} squared, plus 1, times 2: {chained.Result}");
+
+		var slow = Task.CallInBackground (new Callable (() => {
+			System.Threading.Thread.Sleep (100);
+			return new Java.Lang.Double (1.5);
+		}));
+		var fast = Task.CallInBackground (new Callable (() => new Java.Lang.Double (2.5)));
+		var first = Task.WhenAny (new [] { slow, fast });
+		first.WaitForCompletion ();
+		Console.WriteLine ($"WhenAny: the first finished task has result {((Task) first.Result).Result}");
+		var all = Task.WhenAllResult (new [] { slow, fast });
+		all.WaitForCompletion ();
+		var results = (Java.Util.ArrayList) all.Result;
+		Console.WriteLine ($"WhenAllResult: [{string.Join (", ", Enumerable.Range (0, results.Size ()).Select (results.Get))}]");
+
+		var failing = Task.Call (new Callable (() => throw new Java.Lang.IllegalStateException ("no network")));
+		var skipped = failing.OnSuccess (new Continuation (t => throw new InvalidOperationException ("not called")));
+		Console.WriteLine ($"throwing callable: faulted {failing.IsFaulted}, error {failing.Error.GetType ().Name}: {failing.Error.Message}; OnSuccess after it: faulted {skipped.IsFaulted}");
+	}
+
+	sealed class Callable : Java.Lang.Object, Java.Util.Concurrent.ICallable {
+		readonly Func<Java.Lang.Object> call;
+		public Callable (Func<Java.Lang.Object> call) { this.call = call; }
+		public Java.Lang.Object Call () => call ();
+	}
+
+	sealed class Continuation : Java.Lang.Object, IContinuation {
+		readonly Func<Task, Java.Lang.Object> then;
+		public Continuation (Func<Task, Java.Lang.Object> then) { this.then = then; }
+		public Java.Lang.Object Then (Task p0) => then (p0);
 	}
 
 	static void Monitoring ()

@@ -144,7 +144,7 @@ namespace Stubs {
 
 		public static string JniName (Type t) =>
 			t.GetCustomAttribute<JavaClassAttribute> (false)?.Name ??
-			t.GetCustomAttributes<RegisterAttribute> (false).FirstOrDefault (r => r.Signature == null)?.Name;
+			t.GetCustomAttributes<RegisterAttribute> (false).FirstOrDefault ()?.Name;
 
 		static IEnumerable<string> ClassNames (object o)
 		{
