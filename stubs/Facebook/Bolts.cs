@@ -10,11 +10,9 @@ using Java.Lang;
 using Java.Util.Concurrent;
 
 namespace Stubs.Facebook {
+	/// <summary>A token is cancelled through its source, which the bindings do not offer: none that reaches a task is ever cancelled.</summary>
 	[JavaClass ("com/facebook/bolts/CancellationToken")]
 	public sealed class CancellationToken {
-		internal volatile bool Requested;
-
-		public bool IsCancellationRequested () => Requested;
 	}
 
 	[JavaClass ("com/facebook/bolts/UnobservedTaskException")]
@@ -184,8 +182,6 @@ namespace Stubs.Facebook {
 
 		// Finished tasks
 
-		static bool IsCancelled (CancellationToken ct) => ct != null && ct.IsCancellationRequested ();
-
 		public static Task ForResult (object value)
 		{
 			var task = new Task ();
@@ -211,8 +207,6 @@ namespace Stubs.Facebook {
 
 		public static Task Delay (long delay, CancellationToken cancellationToken)
 		{
-			if (IsCancelled (cancellationToken))
-				return Cancelled ();
 			if (delay <= 0)
 				return ForResult (null);
 			var task = new Task ();
@@ -235,12 +229,7 @@ namespace Stubs.Facebook {
 		public static Task Call (ICallable callable, IExecutor executor, CancellationToken ct)
 		{
 			var task = new Task ();
-			Run (executor, task, () => {
-				if (IsCancelled (ct))
-					task.TrySetCancelled ();
-				else
-					task.TrySetResult (Vm.ToJava (callable.Call ()));
-			});
+			Run (executor, task, () => task.TrySetResult (Vm.ToJava (callable.Call ())));
 			return task;
 		}
 
@@ -269,14 +258,10 @@ namespace Stubs.Facebook {
 		// Continuations
 
 		/// <summary>Once this task finishes, runs next on executor and finishes with the task it gives (null: a null result).</summary>
-		Task Continue (Func<Task, Task> next, IExecutor executor, CancellationToken ct)
+		Task Continue (Func<Task, Task> next, IExecutor executor)
 		{
 			var task = new Task ();
 			OnComplete (() => Run (executor ?? immediate, task, () => {
-				if (IsCancelled (ct)) {
-					task.TrySetCancelled ();
-					return;
-				}
 				var inner = next (this);
 				if (inner == null)
 					task.TrySetResult (null);
@@ -302,25 +287,25 @@ namespace Stubs.Facebook {
 		public Task ContinueWith (object continuation, CancellationToken ct) => ContinueWith (continuation, immediate, ct);
 		public Task ContinueWith (object continuation, IExecutor executor) => ContinueWith (continuation, executor, null);
 		public Task ContinueWith (object continuation, IExecutor executor, CancellationToken ct) =>
-			Continue (t => ForResult (Then (continuation, t)), executor, ct);
+			Continue (t => ForResult (Then (continuation, t)), executor);
 
 		public Task ContinueWithTask (object continuation) => ContinueWithTask (continuation, immediate, null);
 		public Task ContinueWithTask (object continuation, CancellationToken ct) => ContinueWithTask (continuation, immediate, ct);
 		public Task ContinueWithTask (object continuation, IExecutor executor) => ContinueWithTask (continuation, executor, null);
 		public Task ContinueWithTask (object continuation, IExecutor executor, CancellationToken ct) =>
-			Continue (t => (Task) Then (continuation, t), executor, ct);
+			Continue (t => (Task) Then (continuation, t), executor);
 
 		public Task OnSuccess (object continuation) => OnSuccess (continuation, immediate, null);
 		public Task OnSuccess (object continuation, CancellationToken ct) => OnSuccess (continuation, immediate, ct);
 		public Task OnSuccess (object continuation, IExecutor executor) => OnSuccess (continuation, executor, null);
 		public Task OnSuccess (object continuation, IExecutor executor, CancellationToken ct) =>
-			Continue (t => Unsuccessful (t) ?? ForResult (Then (continuation, t)), executor, ct);
+			Continue (t => Unsuccessful (t) ?? ForResult (Then (continuation, t)), executor);
 
 		public Task OnSuccessTask (object continuation) => OnSuccessTask (continuation, immediate, null);
 		public Task OnSuccessTask (object continuation, CancellationToken ct) => OnSuccessTask (continuation, immediate, ct);
 		public Task OnSuccessTask (object continuation, IExecutor executor) => OnSuccessTask (continuation, executor, null);
 		public Task OnSuccessTask (object continuation, IExecutor executor, CancellationToken ct) =>
-			Continue (t => Unsuccessful (t) ?? (Task) Then (continuation, t), executor, ct);
+			Continue (t => Unsuccessful (t) ?? (Task) Then (continuation, t), executor);
 
 		public Task ContinueWhile (ICallable predicate, object continuation) => ContinueWhile (predicate, continuation, immediate, null);
 		public Task ContinueWhile (ICallable predicate, object continuation, CancellationToken ct) => ContinueWhile (predicate, continuation, immediate, ct);
@@ -331,18 +316,16 @@ namespace Stubs.Facebook {
 		{
 			Func<Task, Task> loop = null;
 			loop = _ => {
-				if (IsCancelled (ct))
-					return Cancelled ();
 				if (!((Java.Lang.Boolean) predicate.Call ()).Value)
 					return ForResult (null);
-				return ForResult (null).OnSuccessTask (continuation, executor, ct).Continue (t => Unsuccessful (t) ?? loop (t), executor, ct);
+				return ForResult (null).OnSuccessTask (continuation, executor).Continue (t => Unsuccessful (t) ?? loop (t), executor);
 			};
-			return MakeVoid ().Continue (loop, executor, ct);
+			return MakeVoid ().Continue (loop, executor);
 		}
 
 		public Task Cast () => this;
 
-		public Task MakeVoid () => Continue (t => Unsuccessful (t) ?? ForResult (null), immediate, null);
+		public Task MakeVoid () => Continue (t => Unsuccessful (t) ?? ForResult (null), immediate);
 
 		// Groups
 
@@ -380,7 +363,7 @@ namespace Stubs.Facebook {
 			return WhenAll (tasks).OnSuccessInternal (() => new JavaArrayList (all.Select (t => t.result)));
 		}
 
-		Task OnSuccessInternal (Func<object> value) => Continue (t => Unsuccessful (t) ?? ForResult (value ()), immediate, null);
+		Task OnSuccessInternal (Func<object> value) => Continue (t => Unsuccessful (t) ?? ForResult (value ()), immediate);
 
 		/// <summary>Finishes with the first of the tasks to finish.</summary>
 		public static Task WhenAny (object tasks)
