@@ -21,7 +21,6 @@ namespace Android.OS {
 	public sealed class Bundle : Java.Lang.Object {
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 		public void PutString (string key, string value) => values [key] = value;
-		public void PutDouble (string key, double value) => values [key] = value;
 		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
 		public object Get (string key) => values.TryGetValue (key, out var v) ? v : null;
 		public ICollection<string> KeySet () => values.Keys;
@@ -33,8 +32,6 @@ namespace Android.Content {
 	public class Context : Java.Lang.Object {
 		public Context (string packageName) { PackageName = packageName; }
 		public string PackageName { get; }
-		/// <summary>The app's files folder: here a folder of its own under the temp folder.</summary>
-		public Java.IO.File FilesDir => new Java.IO.File (System.IO.Path.Combine (System.IO.Path.GetTempPath (), PackageName, "files"));
 	}
 }
 
@@ -124,8 +121,6 @@ namespace Org.Json {
 		public object Get (string name) => values.FirstOrDefault (p => p.Key == name).Value ?? throw new Java.Lang.Exception ($"JSONObject[\"{name}\"] not found.");
 		public string GetString (string name) => Convert.ToString (Get (name), CultureInfo.InvariantCulture);
 		public bool GetBoolean (string name) => (bool) Get (name);
-		public long GetLong (string name) => Convert.ToInt64 (Get (name), CultureInfo.InvariantCulture);
-		public IEnumerable<string> Keys () => values.Select (p => p.Key);
 
 		public override string ToString () => "{" + string.Join (",", values.Select (p => Text (p.Key) + ":" + Text (p.Value))) + "}";
 

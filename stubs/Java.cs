@@ -169,7 +169,6 @@ namespace Java.Lang {
 	public sealed class Double : Object {
 		public Double (double value) { Value = value; }
 		public double Value { get; }
-		public double DoubleValue () => Value;
 		public override string ToString () => Value.ToString (CultureInfo.InvariantCulture);
 	}
 
@@ -177,7 +176,6 @@ namespace Java.Lang {
 	public sealed class Boolean : Object {
 		public Boolean (bool value) { Value = value; }
 		public bool Value { get; }
-		public bool BooleanValue () => Value;
 		public override string ToString () => Value ? "true" : "false";
 	}
 
@@ -210,11 +208,11 @@ namespace Java.Util.Concurrent {
 
 	[Register ("java/util/concurrent/TimeUnit", DoNotGenerateAcw = true)]
 	public sealed class TimeUnit : Java.Lang.Object {
-		TimeUnit (long nanos) { Nanos = nanos; }
-		public long Nanos { get; }
+		readonly long nanos;
+		TimeUnit (long nanos) { this.nanos = nanos; }
 		public static TimeUnit Milliseconds { get; } = new TimeUnit (1_000_000);
 		public static TimeUnit Seconds { get; } = new TimeUnit (1_000_000_000);
-		public long ToMillis (long duration) => duration * Nanos / 1_000_000;
+		public long ToMillis (long duration) => duration * nanos / 1_000_000;
 	}
 }
 
@@ -271,7 +269,6 @@ namespace Java.IO {
 	public sealed class File : Java.Lang.Object {
 		public File (string path) { Path = path; }
 		public string Path { get; }
-		public bool Exists () => System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path);
 		public override string ToString () => Path;
 	}
 
