@@ -187,8 +187,6 @@ namespace Android.Runtime {
 	public class JavaList<T> : JavaCollection<T>, IList<T> {
 		JavaList (JavaArrayList list) : base (list) { }
 
-		public static IntPtr ToLocalJniHandle (IList<T> items) => JavaCollection.ToLocalJniHandle ((ICollection) items?.ToList ());
-
 		public static new JavaList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
 			if (handle == IntPtr.Zero)

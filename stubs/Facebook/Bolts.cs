@@ -113,10 +113,9 @@ namespace Stubs.Facebook {
 		{
 			if (other.cancelled)
 				TrySetCancelled ();
-			else if (other.error != null) {
-				other.errorObserved = true;
-				TrySetError (other.error);
-			} else
+			else if (other.error != null)
+				TrySetError (other.GetError ());
+			else
 				TrySetResult (other.result);
 		}
 
@@ -275,13 +274,7 @@ namespace Stubs.Facebook {
 			Vm.Call (continuation, "then", "(Lcom/facebook/bolts/Task;)Ljava/lang/Object;", task);
 
 		/// <summary>A fault or cancellation passed on, or null when t succeeded.</summary>
-		static Task Unsuccessful (Task t) => t.cancelled ? Cancelled () : t.error != null ? t.PassError () : null;
-
-		Task PassError ()
-		{
-			errorObserved = true;
-			return ForError ((Java.Lang.Exception) error);
-		}
+		static Task Unsuccessful (Task t) => t.cancelled ? Cancelled () : t.error != null ? ForError ((Java.Lang.Exception) t.GetError ()) : null;
 
 		public Task ContinueWith (object continuation) => ContinueWith (continuation, immediate, null);
 		public Task ContinueWith (object continuation, CancellationToken ct) => ContinueWith (continuation, immediate, ct);
@@ -343,10 +336,7 @@ namespace Stubs.Facebook {
 				t.OnComplete (() => {
 					if (Interlocked.Decrement (ref remaining) > 0)
 						return;
-					var errors = all.Where (x => x.error != null).Select (x => {
-						x.errorObserved = true;
-						return x.error;
-					}).ToList ();
+					var errors = all.Where (x => x.error != null).Select (x => x.GetError ()).ToList ();
 					if (errors.Count > 0)
 						task.TrySetError (errors.Count == 1 ? errors [0] : new Java.Lang.Exception ($"There were {errors.Count} errors.", errors [0]));
 					else if (all.Any (x => x.cancelled))
