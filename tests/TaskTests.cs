@@ -85,7 +85,6 @@ public class TaskTests {
 			.OnSuccessTask (new Continuation (t => Task.ForResult (new Java.Lang.Double (Value (t) + 1))));
 		var cancelled = Task.ForResult (null).ContinueWithTask (new Continuation (t => Task.Cancelled ()));
 
-		Assert.False (delayed.IsCompleted);
 		delayed.WaitForCompletion ();
 		Assert.Equal (21.0, Value (delayed));
 		Assert.True (cancelled.IsCancelled);

@@ -173,8 +173,12 @@ namespace Stubs.Facebook {
 		{
 			var deadline = DateTime.UtcNow.AddMilliseconds (timeUnit.ToMillis (duration));
 			lock (gate) {
-				while (!complete && DateTime.UtcNow < deadline)
-					System.Threading.Monitor.Wait (gate, deadline - DateTime.UtcNow);
+				while (!complete) {
+					var remaining = deadline - DateTime.UtcNow;
+					if (remaining <= TimeSpan.Zero)
+						break;
+					System.Threading.Monitor.Wait (gate, remaining);
+				}
 				return complete;
 			}
 		}
