@@ -71,13 +71,7 @@ namespace Android.Runtime {
 	public static class JNIEnv {
 		public static IntPtr NewString (string text) => Vm.NewRef (text);
 
-		public static string GetString (IntPtr value, JniHandleOwnership transfer)
-		{
-			var s = (string) Vm.Get (value);
-			if (transfer != JniHandleOwnership.DoNotTransfer)
-				Vm.Release (value);
-			return s;
-		}
+		public static string GetString (IntPtr value, JniHandleOwnership transfer) => (string) Vm.Take (value, transfer);
 
 		public static void DeleteLocalRef (IntPtr handle) => Vm.Release (handle);
 
@@ -91,13 +85,8 @@ namespace Android.Runtime {
 		public static IntPtr NewArray<T> (T [] array) => Vm.NewRef (CopyOf (array, typeof (T [])));
 
 		/// <summary>A managed copy of a Java array, with elements of elementType.</summary>
-		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
-		{
-			var result = CopyOf ((Array) Vm.Get (array_ptr), element_type.MakeArrayType ());
-			if (transfer != JniHandleOwnership.DoNotTransfer)
-				Vm.Release (array_ptr);
-			return result;
-		}
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) =>
+			CopyOf ((Array) Vm.Take (array_ptr, transfer), element_type.MakeArrayType ());
 
 		public static void CopyArray (IntPtr src, Array dest) => CopyInto ((Array) Vm.Get (src), dest);
 
@@ -187,15 +176,8 @@ namespace Android.Runtime {
 	public class JavaList<T> : JavaCollection<T>, IList<T> {
 		JavaList (JavaArrayList list) : base (list) { }
 
-		public static new JavaList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
-		{
-			if (handle == IntPtr.Zero)
-				return null;
-			var java = (JavaArrayList) Vm.Get (handle);
-			if (transfer != JniHandleOwnership.DoNotTransfer)
-				Vm.Release (handle);
-			return new JavaList<T> (java);
-		}
+		public static new JavaList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) =>
+			handle == IntPtr.Zero ? null : new JavaList<T> ((JavaArrayList) Vm.Take (handle, transfer));
 
 		public T this [int index] {
 			get => Convert (list.Items [index]);

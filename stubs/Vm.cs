@@ -92,6 +92,15 @@ namespace Stubs {
 			throw new InvalidOperationException ($"JNI ERROR: use of deleted reference 0x{h:x}");
 		}
 
+		/// <summary>The Java object h names; a transferred reference is then released.</summary>
+		public static object Take (IntPtr h, JniHandleOwnership transfer)
+		{
+			var java = Get (h);
+			if (transfer != JniHandleOwnership.DoNotTransfer)
+				Release (h);
+			return java;
+		}
+
 		public static void Release (IntPtr h)
 		{
 			if (h == IntPtr.Zero)
@@ -398,10 +407,7 @@ namespace Stubs {
 				var result = Unwrap (() => handler.DynamicInvoke (args));
 				if (!IsReference (sig.Substring (sig.IndexOf (')') + 1)))
 					return result;
-				var h = (IntPtr) result;
-				var java = Get (h);
-				Release (h);
-				return java;
+				return Take ((IntPtr) result, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				for (int i = 0; i < ps.Count + 1; i++)
 					if (i == 0 || IsReference (ps [i - 1]))
