@@ -320,15 +320,17 @@ namespace Stubs {
 			int dot = id.IndexOf ('.');
 			string name = id.Substring (0, dot), sig = id.Substring (dot + 1);
 			var values = ReadArguments (sig, args);
-			return target == null ? CallStatic (StandIn (jniName), name, sig, values) : Call (target, name, sig, values);
+			return target == null ? CallMember (StandIn (jniName), null, name, sig, values) : Call (target, name, sig, values);
 		}
 
-		static object CallStatic (Type type, string name, string sig, object [] values)
+		/// <summary>Calls the stand-in member of type named for name and sig: a static one when target is null.</summary>
+		static object CallMember (Type type, object target, string name, string sig, object [] values)
 		{
-			var method = type.GetMethods (BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)
+			var flags = BindingFlags.Public | (target == null ? BindingFlags.Static | BindingFlags.FlattenHierarchy : BindingFlags.Instance);
+			var method = type.GetMethods (flags)
 				.FirstOrDefault (m => m.Name == Capitalize (name) && Matches (Parameters (sig), m.GetParameters ())) ??
-				throw new InvalidOperationException ($"java.lang.NoSuchMethodError: {JniName (type)}.{name}{sig}");
-			return Unwrap (() => method.Invoke (null, values));
+				throw new InvalidOperationException ($"java.lang.NoSuchMethodError: {(target == null ? JniName (type) : ClassName (target))}.{name}{sig}");
+			return Unwrap (() => method.Invoke (target, values));
 		}
 
 		/// <summary>Calls a Java method on a Java object: a stand-in's own member, or a managed implementation's connector.</summary>
@@ -336,12 +338,7 @@ namespace Stubs {
 		{
 			if (target == null)
 				throw new Java.Lang.NullPointerException ($"Attempt to invoke '{name}' on a null object reference");
-			if (!IsStandIn (target.GetType ()))
-				return Dispatch (target, name, sig, values);
-			var method = target.GetType ().GetMethods (BindingFlags.Public | BindingFlags.Instance)
-				.FirstOrDefault (m => m.Name == Capitalize (name) && Matches (Parameters (sig), m.GetParameters ())) ??
-				throw new InvalidOperationException ($"java.lang.NoSuchMethodError: {ClassName (target)}.{name}{sig}");
-			return Unwrap (() => method.Invoke (target, values));
+			return IsStandIn (target.GetType ()) ? CallMember (target.GetType (), target, name, sig, values) : Dispatch (target, name, sig, values);
 		}
 
 		static MemberInfo FieldOf (Type type, string id, BindingFlags flags)
