@@ -132,5 +132,7 @@ public class AppEventsTests {
 		var logger = new InternalAppEventsLogger (detail);
 		logger.LogEvent ("viewed", null);
 		Assert.Equal ("tracked-app/activities", Assert.Single (Flush (logger)).Path);
+		new InternalAppEventsLogger (detail, null).LogEvent ("unnamed", null);
+		Assert.Equal ("tracked-app/activities", Assert.Single (Flush (new InternalAppEventsLogger (detail))).Path);
 	}
 }

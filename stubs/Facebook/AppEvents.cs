@@ -36,7 +36,7 @@ namespace Stubs.Facebook {
 		const string PurchaseEventName = "fb_mobile_purchase";
 		const string SettingsChangedEventName = "fb_sdk_settings_changed";
 
-		/// <summary>The application id the library knows: the last one given to a logger or to the lifecycle tracker.</summary>
+		/// <summary>The application id the library knows: the last one given to a logger or to the lifecycle tracker; a logger given none uses it.</summary>
 		internal static string KnownApplicationId { get; set; }
 		static readonly string anonymousId = "XZ" + Guid.NewGuid ();
 		static readonly Dictionary<string, List<JSONObject>> queues = new Dictionary<string, List<JSONObject>> ();
@@ -46,15 +46,14 @@ namespace Stubs.Facebook {
 		readonly Context context;
 		readonly string applicationId;
 
-		public InternalAppEventsLogger (Context context)
-			: this (context, KnownApplicationId ?? throw new Java.Lang.IllegalStateException ("No application id is known: pass one or start tracking first"))
+		public InternalAppEventsLogger (Context context) : this (context, null)
 		{
 		}
 
 		public InternalAppEventsLogger (Context context, string applicationId)
 		{
 			this.context = context;
-			this.applicationId = KnownApplicationId = applicationId;
+			this.applicationId = KnownApplicationId = applicationId ?? KnownApplicationId ?? throw new Java.Lang.IllegalStateException ("No application id is known: pass one or start tracking first");
 		}
 
 		public InternalAppEventsLogger (string activityName, string applicationId, AccessToken accessToken) : this (null, applicationId)
