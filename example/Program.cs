@@ -29,7 +29,7 @@ static class Program {
 
 	static void MachineLearning ()
 	{
-		Console.WriteLine ("== J1 ML tensors and models");
+		Console.WriteLine ("== ML tensors and models");
 		var tensor = new MTensor (new [] { 2, 3 });
 		Console.WriteLine ($"tensor [2, 3]: shape size {tensor.ShapeSize}, dims {tensor.GetShape (0)}x{tensor.GetShape (1)}, data length {tensor.GetData ().Length}");
 		tensor.Reshape (new [] { 3, 2 });
@@ -54,7 +54,7 @@ static class Program {
 
 	static void Tasks ()
 	{
-		Console.WriteLine ("== J2 asynchronous tasks");
+		Console.WriteLine ("== asynchronous tasks");
 		int input = 7;
 		var chained = Task.Call (new Callable (() => new Java.Lang.Double (input * input)))
 			.OnSuccess (new Continuation (t => new Java.Lang.Double (((Java.Lang.Double) t.Result).Value + 1)))
@@ -93,7 +93,7 @@ static class Program {
 
 	static void Monitoring ()
 	{
-		Console.WriteLine ("== J6 monitoring logs");
+		Console.WriteLine ("== monitoring logs");
 		var logEvent = new LogEvent ("sdk_initialize", LogCategory.MethodUsage);
 		Console.WriteLine ($"event {logEvent.EventName} ({logEvent.LogCategory.Name ()}) upper-cased: {logEvent.UpperCaseEventName ()}");
 		long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
@@ -155,7 +155,7 @@ static class Program {
 
 	static void GraphRequestBody (Application app)
 	{
-		Console.WriteLine ("== J4 Graph request body");
+		Console.WriteLine ("== Graph request body");
 		foreach (var type in AppEventsLoggerUtility.GraphAPIActivityType.Values ())
 			foreach (var limit in new [] { false, true })
 				Console.WriteLine ($"{type.Name ()}, limitEventUsage {limit}: {AppEventsLoggerUtility.GetJSONObjectForGraphAPICall (type, null, "anon-7f3a", limit, app)}");
@@ -163,7 +163,7 @@ static class Program {
 
 	static void LifecycleTracking (Application app)
 	{
-		Console.WriteLine ("== J5 activity lifecycle tracking");
+		Console.WriteLine ("== activity lifecycle tracking");
 		void Print (string when) => Console.WriteLine ($"{when}: tracking {ActivityLifecycleTracker.IsTracking}, background {ActivityLifecycleTracker.IsInBackground}, " +
 			$"activity {ActivityLifecycleTracker.CurrentActivity?.ToString () ?? "none"}, session {ActivityLifecycleTracker.CurrentSessionGuid?.ToString () ?? "none"}");
 		Print ("before tracking");
@@ -179,7 +179,7 @@ static class Program {
 
 	static void AppEventLogging (Application app)
 	{
-		Console.WriteLine ("== J3 app-event logging");
+		Console.WriteLine ("== app-event logging");
 		var tracked = new InternalAppEventsLogger (new Activity (app, "MainActivity"));
 		tracked.LogEventImplicitly ("fb_sdk_initialize");
 		var logger = new InternalAppEventsLogger (app, "app-123");
@@ -202,7 +202,7 @@ static class Program {
 
 	static void RootViews (Application app)
 	{
-		Console.WriteLine ("== J7 root views");
+		Console.WriteLine ("== root views");
 		var windows = WindowManagerGlobal.Instance;
 		var resolver = new AndroidRootResolver ();
 		resolver.AttachActiveRootListener (new RootPrinter ());
@@ -226,7 +226,7 @@ static class Program {
 		list.Add (second);
 		Console.WriteLine ($"Remove (0) returned {list.Remove (0)}; Remove (second) returned {list.Remove ((Java.Lang.Object) second)}");
 
-		Console.WriteLine ("== J8 end-to-end dump");
+		Console.WriteLine ("== end-to-end dump");
 		var text = new System.IO.StringWriter ();
 		bool dumped = EndToEndDumpsysHelper.MaybeDump ("| ", new Java.IO.PrintWriter (text), new [] { "e2e" });
 		Console.Write ($"MaybeDump (e2e) returned {dumped}:\n{text}");
