@@ -88,7 +88,7 @@ static class Program {
 	sealed class Continuation : Java.Lang.Object, IContinuation {
 		readonly Func<Task, Java.Lang.Object> then;
 		public Continuation (Func<Task, Java.Lang.Object> then) { this.then = then; }
-		public Java.Lang.Object Then (Task p0) => then (p0);
+		public Java.Lang.Object Then (Task task) => then (task);
 	}
 
 	static void Monitoring ()
@@ -143,7 +143,7 @@ static class Program {
 			return all;
 		}
 
-		public void SaveLogsToDisk (ICollection<IExternalLog> p0) => logs.AddRange (p0);
+		public void SaveLogsToDisk (ICollection<IExternalLog> logs) => this.logs.AddRange (logs);
 	}
 
 	/// <summary>Monitor.Enable is protected: the app turns monitoring on through its own subclass.</summary>
@@ -237,8 +237,8 @@ static class Program {
 
 	/// <summary>The app's root listener: prints each callback.</summary>
 	sealed class RootPrinter : Java.Lang.Object, AndroidRootResolver.IListener {
-		public void OnRootAdded (View p0) => Console.WriteLine ($"listener: root added {p0}");
-		public void OnRootRemoved (View p0) => Console.WriteLine ($"listener: root removed {p0}");
-		public void OnRootsChanged (IList<View> p0) => Console.WriteLine ($"listener: roots now [{string.Join (", ", p0)}]");
+		public void OnRootAdded (View root) => Console.WriteLine ($"listener: root added {root}");
+		public void OnRootRemoved (View root) => Console.WriteLine ($"listener: root removed {root}");
+		public void OnRootsChanged (IList<View> roots) => Console.WriteLine ($"listener: roots now [{string.Join (", ", roots)}]");
 	}
 }

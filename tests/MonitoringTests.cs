@@ -17,7 +17,7 @@ public class MonitoringTests {
 			return all;
 		}
 
-		public void SaveLogsToDisk (ICollection<IExternalLog> p0) => Logs.AddRange (p0);
+		public void SaveLogsToDisk (ICollection<IExternalLog> logs) => Logs.AddRange (logs);
 	}
 
 	sealed class AppMonitor : Monitor {

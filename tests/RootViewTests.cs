@@ -11,9 +11,9 @@ public class RootViewTests {
 
 	sealed class RecordingListener : Java.Lang.Object, AndroidRootResolver.IListener {
 		public readonly List<string> Calls = new List<string> ();
-		public void OnRootAdded (View p0) => Calls.Add ($"added {p0.Id}");
-		public void OnRootRemoved (View p0) => Calls.Add ($"removed {p0.Id}");
-		public void OnRootsChanged (IList<View> p0) => Calls.Add ("roots " + string.Join (",", p0.Select (v => v.Id)));
+		public void OnRootAdded (View root) => Calls.Add ($"added {root.Id}");
+		public void OnRootRemoved (View root) => Calls.Add ($"removed {root.Id}");
+		public void OnRootsChanged (IList<View> roots) => Calls.Add ("roots " + string.Join (",", roots.Select (v => v.Id)));
 	}
 
 	[Fact]

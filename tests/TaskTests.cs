@@ -18,19 +18,19 @@ public class TaskTests {
 		readonly Func<Task, Java.Lang.Object> then;
 		public int Calls;
 		public Continuation (Func<Task, Java.Lang.Object> then) { this.then = then; }
-		public Java.Lang.Object Then (Task p0)
+		public Java.Lang.Object Then (Task task)
 		{
 			Interlocked.Increment (ref Calls);
-			return then (p0);
+			return then (task);
 		}
 	}
 
 	sealed class Handler : Java.Lang.Object, Task.IUnobservedExceptionHandler {
 		public readonly List<string> Messages = new List<string> ();
-		public void UnobservedException (Task p0, UnobservedTaskException p1)
+		public void UnobservedException (Task task, UnobservedTaskException exception)
 		{
 			lock (Messages)
-				Messages.Add (p1.Message);
+				Messages.Add (exception.Message);
 		}
 	}
 
