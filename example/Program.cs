@@ -224,7 +224,7 @@ static class Program {
 		var second = new View (app) { Id = 22 };
 		list.Add (first);
 		list.Add (second);
-		Console.WriteLine ($"Remove (0) returned {list.Remove (0)}; Remove (second) returned {list.Remove ((Java.Lang.Object) second)}");
+		Console.WriteLine ($"Remove (0) returned {list.Remove (0)}; Remove (second) returned {list.Remove (second)}");
 
 		Console.WriteLine ("== end-to-end dump");
 		var text = new System.IO.StringWriter ();

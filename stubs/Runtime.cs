@@ -156,7 +156,7 @@ namespace Android.Runtime {
 
 		protected JavaCollection (JavaArrayList list) { this.list = list; }
 
-		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JavaCollection.ToLocalJniHandle ((ICollection) items?.ToList ());
+		public static IntPtr ToLocalJniHandle (ICollection<T> items) => JavaCollection.ToLocalJniHandle (items?.ToList ());
 
 		public static JavaCollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer) => JavaList<T>.FromJniHandle (handle, transfer);
 

@@ -51,8 +51,8 @@ public class RootViewTests {
 		Assert.True (list.Add (first));
 		Assert.True (list.Add (second));
 		Assert.Same (first, list.Remove (0));
-		Assert.True (list.Remove ((Java.Lang.Object) second));
-		Assert.False (list.Remove ((Java.Lang.Object) second));
+		Assert.True (list.Remove (second));
+		Assert.False (list.Remove (second));
 
 		Assert.Equal (new [] { "added 5", "size 1", "added 6", "size 2", "removed 5", "size 1", "removed 6", "size 0" }, events);
 	}
