@@ -40,8 +40,8 @@ namespace Android.Runtime {
 		public JValue (IJavaObject value) { l = value == null ? IntPtr.Zero : value.Handle; }
 	}
 
-	[StructLayout (LayoutKind.Explicit)]
 	/// <summary>One JNI call argument (Java.Interop's type; the bindings reach it through Android.Runtime too).</summary>
+	[StructLayout (LayoutKind.Explicit)]
 	public struct JniArgumentValue {
 		[FieldOffset (0)] internal bool z;
 		[FieldOffset (0)] internal int i;
@@ -84,7 +84,7 @@ namespace Android.Runtime {
 		/// <summary>A Java array holding a copy of array, as JNI makes one.</summary>
 		public static IntPtr NewArray<T> (T [] array) => Vm.NewRef (CopyOf (array, typeof (T [])));
 
-		/// <summary>A managed copy of a Java array, with elements of elementType.</summary>
+		/// <summary>A managed copy of a Java array, with elements of element_type.</summary>
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) =>
 			CopyOf ((Array) Vm.Take (array_ptr, transfer), element_type.MakeArrayType ());
 
